@@ -1,0 +1,11 @@
+using System.Runtime.CompilerServices;
+
+namespace vc.cppcli.modopts
+{
+    internal class ThisPointer
+    {
+        public ThisPointer()
+        {
+        }
+    }
+}

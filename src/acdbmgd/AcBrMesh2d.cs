@@ -1,0 +1,27 @@
+using System;
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Colors;
+
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.AutoCAD.BoundaryRepresentation
+{
+  [Wrapper("AcBrMesh2d")]
+  public sealed class Mesh2d : Mesh
+  {
+    internal unsafe AcBrMesh2d* GetImpObj() {void* p = UnmanagedObject.ToPointer(); GC.KeepAlive(this); return (AcBrMesh2d*)p; }
+
+    public Mesh2dElement2dCollection Element2ds
+    {
+      get { return new Mesh2dElement2dCollection(this, null); }
+    }
+
+    public Mesh2dElement2dCollection GetElement2dsStartingFrom(Element2d startFrom)
+    {
+      return new Mesh2dElement2dCollection(this, startFrom);
+    }
+  }
+}

@@ -1,0 +1,10 @@
+namespace Autodesk.AutoCAD.BoundaryRepresentation
+{
+  public enum LoopType
+  {
+    LoopUnclassified = 0,
+    LoopExterior = 1,
+    LoopInterior = 2,
+    LoopWinding = 3,
+  }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 36, CharSet = CharSet.Ansi)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct _s__CatchableType
+{
+  private int properties;
+}

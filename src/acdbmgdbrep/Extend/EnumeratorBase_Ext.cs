@@ -1,0 +1,32 @@
+using System.Collections;
+
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.AutoCAD.BoundaryRepresentation
+{
+    #region EnumeratorBase
+
+    [Wrapper("AcBrTraverser")]
+    public abstract partial class EnumeratorBase : RXObject, IEnumerator
+    {
+        #region Properties
+
+        public ValidationLevel ValidationLevel
+        {
+            set
+            {
+                this.SetValidationLevel(value);
+            }
+        }
+        #endregion
+
+        #region Methods
+
+        public virtual void Reset()
+        {
+            this.SetResetFlags(0);
+        }
+        #endregion
+    }
+    #endregion
+}
