@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.Colors;
 
 using Autodesk.AutoCAD.Runtime;
 

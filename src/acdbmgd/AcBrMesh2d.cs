@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.Colors;
 
 using Autodesk.AutoCAD.Runtime;
 
@@ -13,6 +11,8 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
   public sealed class Mesh2d : Mesh
   {
     internal unsafe AcBrMesh2d* GetImpObj() {void* p = UnmanagedObject.ToPointer(); GC.KeepAlive(this); return (AcBrMesh2d*)p; }
+
+    internal Mesh2d(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 
     public Mesh2dElement2dCollection Element2ds
     {

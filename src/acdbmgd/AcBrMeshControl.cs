@@ -1,9 +1,7 @@
 using System;
 
-using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.GraphicsInterface;
 
 namespace Autodesk.AutoCAD.BoundaryRepresentation
 {

@@ -16,6 +16,16 @@ unsafe public sealed class BrepComplexEnumerator : EnumeratorBase, IEnumerator<C
   {
     return (AcBrBrepComplexTraverser*)UnmanagedObject.ToPointer();
   }
+  internal BrepComplexEnumerator(Brep owner, Complex startFrom) : base(new IntPtr(AcBr.brepComplexTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrBrepComplexTraverser* pthis = GetImpObj();
+    AcBrComplex* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.brepComplexTraverserSetBrepAndComplex(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Complex Current {
     get {
       AcBr.ErrorStatus errStatus;

@@ -16,6 +16,16 @@ unsafe public sealed class BrepEdgeEnumerator : EnumeratorBase, IEnumerator<Edge
   {
     return (AcBrBrepEdgeTraverser*)UnmanagedObject.ToPointer();
   }
+  internal BrepEdgeEnumerator(Brep owner, Edge startFrom) : base(new IntPtr(AcBr.brepEdgeTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrBrepEdgeTraverser* pthis = GetImpObj();
+    AcBrEdge* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.brepEdgeTraverserSetBrepAndEdge(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Edge Current {
     get {
       AcBr.ErrorStatus errStatus;

@@ -16,6 +16,16 @@ unsafe public sealed class BrepFaceEnumerator : EnumeratorBase, IEnumerator<Face
   {
     return (AcBrBrepFaceTraverser*)UnmanagedObject.ToPointer();
   }
+  internal BrepFaceEnumerator(Brep owner, Face startFrom) : base(new IntPtr(AcBr.brepFaceTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrBrepFaceTraverser* pthis = GetImpObj();
+    AcBrFace* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.brepFaceTraverserSetBrepAndFace(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Face Current {
     get {
       AcBr.ErrorStatus errStatus;

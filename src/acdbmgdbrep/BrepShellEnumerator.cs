@@ -16,6 +16,16 @@ unsafe public sealed class BrepShellEnumerator : EnumeratorBase, IEnumerator<She
   {
     return (AcBrBrepShellTraverser*)UnmanagedObject.ToPointer();
   }
+  internal BrepShellEnumerator(Brep owner, Shell startFrom) : base(new IntPtr(AcBr.brepShellTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrBrepShellTraverser* pthis = GetImpObj();
+    AcBrShell* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.brepShellTraverserSetBrepAndShell(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Shell Current {
     get {
       AcBr.ErrorStatus errStatus;

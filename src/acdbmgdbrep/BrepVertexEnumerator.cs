@@ -16,6 +16,16 @@ unsafe public sealed class BrepVertexEnumerator : EnumeratorBase, IEnumerator<Ve
   {
     return (AcBrBrepVertexTraverser*)UnmanagedObject.ToPointer();
   }
+  internal BrepVertexEnumerator(Brep owner, Vertex startFrom) : base(new IntPtr(AcBr.brepVertexTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrBrepVertexTraverser* pthis = GetImpObj();
+    AcBrVertex* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.brepVertexTraverserSetBrepAndVertex(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Vertex Current {
     get {
       AcBr.ErrorStatus errStatus;

@@ -16,6 +16,16 @@ unsafe public sealed class ComplexShellEnumerator : EnumeratorBase, IEnumerator<
   {
     return (AcBrComplexShellTraverser*)UnmanagedObject.ToPointer();
   }
+  internal ComplexShellEnumerator(Complex owner, Shell startFrom) : base(new IntPtr(AcBr.complexShellTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrComplexShellTraverser* pthis = GetImpObj();
+    AcBrShell* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.complexShellTraverserSetComplexAndShell(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Shell Current {
     get {
       AcBr.ErrorStatus errStatus;

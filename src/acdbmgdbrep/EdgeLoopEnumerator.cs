@@ -16,6 +16,16 @@ unsafe public sealed class EdgeLoopEnumerator : EnumeratorBase, IEnumerator<Boun
   {
     return (AcBrEdgeLoopTraverser*)UnmanagedObject.ToPointer();
   }
+  internal EdgeLoopEnumerator(Edge owner, BoundaryLoop startFrom) : base(new IntPtr(AcBr.edgeLoopTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrEdgeLoopTraverser* pthis = GetImpObj();
+    AcBrLoop* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.edgeLoopTraverserSetEdgeAndLoop(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public BoundaryLoop Current {
     get {
       AcBr.ErrorStatus errStatus;

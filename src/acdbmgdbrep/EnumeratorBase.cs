@@ -9,6 +9,11 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
   [Wrapper("AcBrTraverser")]
   unsafe public abstract partial class EnumeratorBase : RXObject, IEnumerator
   {
+    private bool m_beforeFirst = true;
+
+    internal EnumeratorBase(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+    {
+    }
 
     internal new AcBrTraverser* GetImpObj()
     {
@@ -41,6 +46,12 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
         GC.KeepAlive(this);
         return ret_val;
       }
+    }
+
+    internal void SetValidationLevel(ValidationLevel level)
+    {
+      AcBr.traverserSetValidationLevel(GetImpObj(), (AcBr.ValidationLevel)level);
+      GC.KeepAlive(this);
     }
   
     [return: MarshalAsAttribute(UnmanagedType.U1)]

@@ -16,6 +16,16 @@ unsafe public sealed class FaceLoopEnumerator : EnumeratorBase, IEnumerator<Boun
   {
     return (AcBrFaceLoopTraverser*)UnmanagedObject.ToPointer();
   }
+  internal FaceLoopEnumerator(Face owner, BoundaryLoop startFrom) : base(new IntPtr(AcBr.faceLoopTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrFaceLoopTraverser* pthis = GetImpObj();
+    AcBrLoop* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.faceLoopTraverserSetFaceAndLoop(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public BoundaryLoop Current {
     get {
       AcBr.ErrorStatus errStatus;

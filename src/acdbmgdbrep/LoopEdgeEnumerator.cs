@@ -16,6 +16,16 @@ unsafe public sealed class LoopEdgeEnumerator : EnumeratorBase, IEnumerator<Edge
   {
     return (AcBrLoopEdgeTraverser*)UnmanagedObject.ToPointer();
   }
+  internal LoopEdgeEnumerator(BoundaryLoop owner, Edge startFrom) : base(new IntPtr(AcBr.loopEdgeTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrLoopEdgeTraverser* pthis = GetImpObj();
+    AcBrEdge* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.loopEdgeTraverserSetLoopAndEdge(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Edge Current {
     get {
       AcBr.ErrorStatus errStatus;

@@ -16,6 +16,16 @@ unsafe public sealed class LoopVertexEnumerator : EnumeratorBase, IEnumerator<Ve
   {
     return (AcBrLoopVertexTraverser*)UnmanagedObject.ToPointer();
   }
+  internal LoopVertexEnumerator(BoundaryLoop owner, Vertex startFrom) : base(new IntPtr(AcBr.loopVertexTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrLoopVertexTraverser* pthis = GetImpObj();
+    AcBrVertex* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.loopVertexTraverserSetLoopAndVertex(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Vertex Current {
     get {
       AcBr.ErrorStatus errStatus;

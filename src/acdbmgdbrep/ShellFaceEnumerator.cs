@@ -16,6 +16,16 @@ unsafe public sealed class ShellFaceEnumerator : EnumeratorBase, IEnumerator<Fac
   {
     return (AcBrShellFaceTraverser*)UnmanagedObject.ToPointer();
   }
+  internal ShellFaceEnumerator(Shell owner, Face startFrom) : base(new IntPtr(AcBr.shellFaceTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrShellFaceTraverser* pthis = GetImpObj();
+    AcBrFace* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.shellFaceTraverserSetShellAndFace(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Face Current {
     get {
       AcBr.ErrorStatus errStatus;

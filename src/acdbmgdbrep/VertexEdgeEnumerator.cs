@@ -16,6 +16,16 @@ unsafe public sealed class VertexEdgeEnumerator : EnumeratorBase, IEnumerator<Ed
   {
     return (AcBrVertexEdgeTraverser*)UnmanagedObject.ToPointer();
   }
+  internal VertexEdgeEnumerator(Vertex owner, Edge startFrom) : base(new IntPtr(AcBr.vertexEdgeTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrVertexEdgeTraverser* pthis = GetImpObj();
+    AcBrEdge* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.vertexEdgeTraverserSetVertexAndEdge(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public Edge Current {
     get {
       AcBr.ErrorStatus errStatus;

@@ -16,6 +16,16 @@ unsafe public sealed class VertexLoopEnumerator : EnumeratorBase, IEnumerator<Bo
   {
     return (AcBrVertexLoopTraverser*)UnmanagedObject.ToPointer();
   }
+  internal VertexLoopEnumerator(Vertex owner, BoundaryLoop startFrom) : base(new IntPtr(AcBr.vertexLoopTraverserNew()), true)
+  {
+    AcBr.ErrorStatus errStatus;
+    AcBrVertexLoopTraverser* pthis = GetImpObj();
+    AcBrLoop* arg2 = startFrom == null ? null : startFrom.GetImpObj();
+    errStatus = AcBr.vertexLoopTraverserSetVertexAndLoop(pthis, owner.GetImpObj(), arg2);
+    if (errStatus != AcBr.ErrorStatus.Success)
+      throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)errStatus);
+    GC.KeepAlive(this);
+  }
   public BoundaryLoop Current {
     get {
       AcBr.ErrorStatus errStatus;

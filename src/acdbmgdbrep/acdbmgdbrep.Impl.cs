@@ -7,30 +7,6 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.BoundaryRepresentation;
 #pragma warning disable 1591
 
-namespace Autodesk.AutoCAD.BoundaryRepresentation
-{
-public enum PointContainment
-{
-  Inside,
-  Outside,
-  OnBoundary,
-}
-
-public enum ShellType
-{
-  ShellUnclassified,
-  ShellExterior,
-  ShellInterior,
-}
-
-public enum ValidationLevel
-{
-  FullValidation,
-  NoValidation,
-}
-
-}
-
 namespace std
 {
 

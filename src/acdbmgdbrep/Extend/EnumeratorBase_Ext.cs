@@ -19,14 +19,6 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             }
         }
         #endregion
-
-        #region Methods
-
-        public virtual void Reset()
-        {
-            this.SetResetFlags(0);
-        }
-        #endregion
     }
     #endregion
 }

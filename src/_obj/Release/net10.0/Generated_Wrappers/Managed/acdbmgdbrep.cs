@@ -149,6 +149,10 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 		{
 		}
 		
+		public unsafe BoundaryLoop() : base(new IntPtr(AcBrNative.acbr_loop_new()), true)
+		{
+		}
+		
 		internal unsafe AcBrLoop* GetImpObj()
 		{
 			void* ptr = this.UnmanagedObject.ToPointer();
@@ -239,6 +243,10 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 	public sealed partial class Shell : BrepEntity
 	{
 		internal Shell(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+		
+		public unsafe Shell() : base(new IntPtr(AcBrNative.acbr_shell_new()), true)
 		{
 		}
 		
@@ -346,6 +354,10 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 	public sealed partial class Vertex : BrepEntity
 	{
 		internal Vertex(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+		
+		public unsafe Vertex() : base(new IntPtr(AcBrNative.acbr_vertex_new()), true)
 		{
 		}
 		
@@ -540,6 +552,10 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 		{
 		}
 		
+		public unsafe Brep() : base(new IntPtr(AcBrNative.acbr_brep_new()), true)
+		{
+		}
+		
 		internal unsafe AcBrBrep* GetImpObj()
 		{
 			void* ptr = this.UnmanagedObject.ToPointer();
@@ -660,6 +676,10 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 		{
 		}
 		
+		public unsafe Complex() : base(new IntPtr(AcBrNative.acbr_complex_new()), true)
+		{
+		}
+		
 		internal unsafe AcBrComplex* GetImpObj()
 		{
 			void* ptr = this.UnmanagedObject.ToPointer();
@@ -717,6 +737,10 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 	public sealed class Edge : BrepEntity
 	{
 		internal Edge(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+		
+		public unsafe Edge() : base(new IntPtr(AcBrNative.acbr_edge_new()), true)
 		{
 		}
 		
@@ -813,6 +837,10 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 	public sealed partial class Face : BrepEntity
 	{
 		internal Face(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+		
+		public unsafe Face() : base(new IntPtr(AcBrNative.acbr_face_new()), true)
 		{
 		}
 		
@@ -1022,6 +1050,14 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 	[Autodesk.AutoCAD.Runtime.WrapperAttribute("AcBrElement2d")]
 	public sealed partial class Element2d : Element
 	{
+		internal Element2d(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+		
+		public unsafe Element2d() : base(new IntPtr(AcBrNative.acbr_element2d_new()), true)
+		{
+		}
+		
 		internal unsafe AcBrElement2d* GetImpObj()
 		{
 			void* ptr = this.UnmanagedObject.ToPointer();
@@ -1047,6 +1083,14 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 	[Autodesk.AutoCAD.Runtime.WrapperAttribute("AcBrNode")]
 	public sealed partial class Node : MeshEntity
 	{
+		internal Node(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+		
+		public unsafe Node() : base(new IntPtr(AcBrNative.acbr_node_new()), true)
+		{
+		}
+		
 		internal unsafe AcBrNode* GetImpObj()
 		{
 			void* ptr = this.UnmanagedObject.ToPointer();
