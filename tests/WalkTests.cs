@@ -89,7 +89,7 @@ public class WalkTests
     BrepFaceEnumerator full = brep.Faces.GetEnumerator();
     BrepFaceEnumerator none = brep.Faces.GetEnumerator();
     none.ValidationLevel = ValidationLevel.NoValidation;
-    Assert.False(full.BrepChanged);
+    Assert.False(full.IsNull || full.BrepChanged);
     solid.Rebuild(Solids.Box(5, 0, 0));
     Assert.True(full.BrepChanged);
     Assert.True(full.MoveNext());
