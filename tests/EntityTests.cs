@@ -39,6 +39,7 @@ public class EntityTests
     Assert.True(face.IsNull);
     Assert.False(face.CheckEntity());
     Assert.Equal(ErrorStatus.UninitialisedObject, Assert.Throws<Exception>(() => face.Shell).ErrorStatus);
+    Assert.Equal(ErrorStatus.UninitialisedObject, Assert.Throws<Exception>(() => face.Brep).ErrorStatus);
   }
 
   [Fact]

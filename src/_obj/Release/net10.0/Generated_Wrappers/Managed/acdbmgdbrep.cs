@@ -57,10 +57,16 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 		{
 			get
 			{
+				AcBr.ErrorStatus es;
+				
 				Brep result = new Brep();
 				AcBrEntity* impObj = GetImpObj();
 				AcBrBrep* ptr = result.GetImpObj();
-				AcBrNative.acbr_entity_get_brep(impObj, ptr);
+				es = AcBrNative.acbr_entity_get_brep(impObj, ptr);
+				if (es != 0)
+				{
+					throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)es);
+				}
 				GC.KeepAlive(this);return result;
 			}
 		}
