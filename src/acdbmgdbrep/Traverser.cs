@@ -24,7 +24,7 @@ public abstract partial class EnumeratorBase : RXObject, IEnumerator
         [return: MarshalAs(UnmanagedType.U1)]
         get
         {
-            return Module1.vh(GetImpObj());
+            return Module1.acBrTraverserIsNull(GetImpObj());
         }
     }
 
@@ -33,7 +33,7 @@ public abstract partial class EnumeratorBase : RXObject, IEnumerator
         [return: MarshalAs(UnmanagedType.U1)]
         get
         {
-            return Module1.ve(GetImpObj());
+            return Module1.acBrTraverserBrepChanged(GetImpObj());
         }
     }
 
@@ -46,15 +46,15 @@ public abstract partial class EnumeratorBase : RXObject, IEnumerator
         }
         else
         {
-            Module1.vk(GetImpObj());
+            Module1.acBrTraverserNext(GetImpObj());
         }
-        return !Module1.vj(GetImpObj());
+        return !Module1.acBrTraverserDone(GetImpObj());
     }
 
     public virtual unsafe void Reset()
     {
         m_beforeFirst = true;
-        Module1.vi(GetImpObj());
+        Module1.acBrTraverserReset(GetImpObj());
     }
 }
 
@@ -80,7 +80,7 @@ public sealed class BrepComplexEnumerator : EnumeratorBase, IEnumerator<Complex>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Complex complex = new Complex();
-            val = Module1.qs(GetImpObj(), complex.GetImpObj());
+            val = Module1.acBrBrepComplexTraverserGetComplex(GetImpObj(), complex.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -112,7 +112,7 @@ public sealed class BrepShellEnumerator : EnumeratorBase, IEnumerator<Shell>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Shell shell = new Shell();
-            val = Module1.re(GetImpObj(), shell.GetImpObj());
+            val = Module1.acBrBrepShellTraverserGetShell(GetImpObj(), shell.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -144,7 +144,7 @@ public sealed class BrepFaceEnumerator : EnumeratorBase, IEnumerator<Face>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Face face = new Face();
-            val = Module1.ra(GetImpObj(), face.GetImpObj());
+            val = Module1.acBrBrepFaceTraverserGetFace(GetImpObj(), face.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -176,7 +176,7 @@ public sealed class BrepEdgeEnumerator : EnumeratorBase, IEnumerator<Edge>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Edge edge = new Edge();
-            val = Module1.qw(GetImpObj(), edge.GetImpObj());
+            val = Module1.acBrBrepEdgeTraverserGetEdge(GetImpObj(), edge.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -208,7 +208,7 @@ public sealed class BrepVertexEnumerator : EnumeratorBase, IEnumerator<Vertex>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Vertex vertex = new Vertex();
-            val = Module1.ri(GetImpObj(), vertex.GetImpObj());
+            val = Module1.acBrBrepVertexTraverserGetVertex(GetImpObj(), vertex.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -240,7 +240,7 @@ public sealed class ComplexShellEnumerator : EnumeratorBase, IEnumerator<Shell>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Shell shell = new Shell();
-            val = Module1.ro(GetImpObj(), shell.GetImpObj());
+            val = Module1.acBrComplexShellTraverserGetShell(GetImpObj(), shell.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -272,7 +272,7 @@ public sealed class EdgeLoopEnumerator : EnumeratorBase, IEnumerator<BoundaryLoo
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             BoundaryLoop boundaryLoop = new BoundaryLoop();
-            val = Module1.ry(GetImpObj(), boundaryLoop.GetImpObj());
+            val = Module1.acBrEdgeLoopTraverserGetLoop(GetImpObj(), boundaryLoop.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -304,7 +304,7 @@ public sealed class Element2dNodeEnumerator : EnumeratorBase, IEnumerator<Node>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Node node = new Node();
-            val = Module1.se(GetImpObj(), node.GetImpObj());
+            val = Module1.acBrElement2dNodeTraverserGetNode(GetImpObj(), node.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -336,7 +336,7 @@ public sealed class FaceLoopEnumerator : EnumeratorBase, IEnumerator<BoundaryLoo
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             BoundaryLoop boundaryLoop = new BoundaryLoop();
-            val = Module1.tf(GetImpObj(), boundaryLoop.GetImpObj());
+            val = Module1.acBrFaceLoopTraverserGetLoop(GetImpObj(), boundaryLoop.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -368,7 +368,7 @@ public sealed class LoopEdgeEnumerator : EnumeratorBase, IEnumerator<Edge>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Edge edge = new Edge();
-            val = Module1.ts(GetImpObj(), edge.GetImpObj());
+            val = Module1.acBrLoopEdgeTraverserGetEdge(GetImpObj(), edge.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -400,7 +400,7 @@ public sealed class LoopVertexEnumerator : EnumeratorBase, IEnumerator<Vertex>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Vertex vertex = new Vertex();
-            val = Module1.tw(GetImpObj(), vertex.GetImpObj());
+            val = Module1.acBrLoopVertexTraverserGetVertex(GetImpObj(), vertex.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -432,7 +432,7 @@ public sealed class Mesh2dElement2dEnumerator : EnumeratorBase, IEnumerator<Elem
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Element2d element2d = new Element2d();
-            val = Module1.uj(GetImpObj(), element2d.GetImpObj());
+            val = Module1.acBrMesh2dElement2dTraverserGetElement2d(GetImpObj(), element2d.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -464,7 +464,7 @@ public sealed class ShellFaceEnumerator : EnumeratorBase, IEnumerator<Face>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Face face = new Face();
-            val = Module1.vd(GetImpObj(), face.GetImpObj());
+            val = Module1.acBrShellFaceTraverserGetFace(GetImpObj(), face.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -496,7 +496,7 @@ public sealed class VertexLoopEnumerator : EnumeratorBase, IEnumerator<BoundaryL
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             BoundaryLoop boundaryLoop = new BoundaryLoop();
-            val = Module1.vt(GetImpObj(), boundaryLoop.GetImpObj());
+            val = Module1.acBrVertexLoopTraverserGetLoop(GetImpObj(), boundaryLoop.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
@@ -528,7 +528,7 @@ public sealed class VertexEdgeEnumerator : EnumeratorBase, IEnumerator<Edge>
         {
             AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
             Edge edge = new Edge();
-            val = Module1.vp(GetImpObj(), edge.GetImpObj());
+            val = Module1.acBrVertexEdgeTraverserGetEdge(GetImpObj(), edge.GetImpObj());
             if (val != 0)
             {
                 throw new Exception((ErrorStatus)val);
