@@ -19,14 +19,14 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
         public unsafe bool IsNull
         {
             [return: MarshalAs(UnmanagedType.U1)]
-            get { return ((int)AcBr.acbrTraverserIsNull(GetImpObj()) != 0); }
+            get { return (AcBr.acbrTraverserIsNull(GetImpObj()) != 0); }
         }
 
         /// <summary>Returns True if the Brep has been modified since the enumerator was created.</summary>
         public unsafe bool BrepChanged
         {
             [return: MarshalAs(UnmanagedType.U1)]
-            get { return ((int)AcBr.acbrTraverserBrepChanged(GetImpObj()) != 0); }
+            get { return (AcBr.acbrTraverserBrepChanged(GetImpObj()) != 0); }
         }
 
         /// <summary>Goes to the next item.
@@ -40,7 +40,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
                 m_beforeFirst = false;
             else
                 AcBr.acbrTraverserStep(GetImpObj());
-            return ((int)AcBr.acbrTraverserDone(GetImpObj()) == 0);
+            return (AcBr.acbrTraverserDone(GetImpObj()) == 0);
         }
 
         /// <summary>Sets the enumerator to its initial position.</summary>

@@ -31,7 +31,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Complex c = new Complex();
                 AcBr.ErrorStatus es = AcBr.acbrBrepComplexTraverserCurrent(GetImpObj(), c.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return c;
             }
@@ -65,7 +65,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Shell sh = new Shell();
                 AcBr.ErrorStatus es = AcBr.acbrBrepShellTraverserCurrent(GetImpObj(), sh.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return sh;
             }
@@ -99,7 +99,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Face f = new Face();
                 AcBr.ErrorStatus es = AcBr.acbrBrepFaceTraverserCurrent(GetImpObj(), f.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return f;
             }
@@ -133,7 +133,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Edge e = new Edge();
                 AcBr.ErrorStatus es = AcBr.acbrBrepEdgeTraverserCurrent(GetImpObj(), e.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return e;
             }
@@ -167,7 +167,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Vertex v = new Vertex();
                 AcBr.ErrorStatus es = AcBr.acbrBrepVertexTraverserCurrent(GetImpObj(), v.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return v;
             }
@@ -201,7 +201,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Shell s = new Shell();
                 AcBr.ErrorStatus es = AcBr.acbrComplexShellTraverserCurrent(GetImpObj(), s.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return s;
             }
@@ -235,7 +235,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 BoundaryLoop l = new BoundaryLoop();
                 AcBr.ErrorStatus es = AcBr.acbrEdgeLoopTraverserCurrent(GetImpObj(), l.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return l;
             }
@@ -269,7 +269,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Node n = new Node();
                 AcBr.ErrorStatus es = AcBr.acbrElement2dNodeTraverserCurrent(GetImpObj(), n.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return n;
             }
@@ -303,7 +303,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 BoundaryLoop l = new BoundaryLoop();
                 AcBr.ErrorStatus es = AcBr.acbrFaceLoopTraverserCurrent(GetImpObj(), l.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return l;
             }
@@ -337,7 +337,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Edge e = new Edge();
                 AcBr.ErrorStatus es = AcBr.acbrLoopEdgeTraverserCurrent(GetImpObj(), e.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return e;
             }
@@ -371,7 +371,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Vertex v = new Vertex();
                 AcBr.ErrorStatus es = AcBr.acbrLoopVertexTraverserCurrent(GetImpObj(), v.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return v;
             }
@@ -405,7 +405,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Element2d e = new Element2d();
                 AcBr.ErrorStatus es = AcBr.acbrMesh2dElement2dTraverserCurrent(GetImpObj(), e.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return e;
             }
@@ -439,7 +439,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Face f = new Face();
                 AcBr.ErrorStatus es = AcBr.acbrShellFaceTraverserCurrent(GetImpObj(), f.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return f;
             }
@@ -473,7 +473,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 BoundaryLoop l = new BoundaryLoop();
                 AcBr.ErrorStatus es = AcBr.acbrVertexLoopTraverserCurrent(GetImpObj(), l.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return l;
             }
@@ -507,7 +507,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
             {
                 Edge e = new Edge();
                 AcBr.ErrorStatus es = AcBr.acbrVertexEdgeTraverserCurrent(GetImpObj(), e.GetImpObj());
-                if((int)es != 0)
+                if(es != 0)
                     throw new Autodesk.AutoCAD.Runtime.Exception((Autodesk.AutoCAD.Runtime.ErrorStatus)es);
                 return e;
             }

@@ -78,7 +78,7 @@ public sealed class BrepComplexEnumerator : EnumeratorBase, IEnumerator<Complex>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Complex complex = new Complex();
             val = Module1.acBrBrepComplexTraverserGetComplex(GetImpObj(), complex.GetImpObj());
             if (val != 0)
@@ -110,7 +110,7 @@ public sealed class BrepShellEnumerator : EnumeratorBase, IEnumerator<Shell>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Shell shell = new Shell();
             val = Module1.acBrBrepShellTraverserGetShell(GetImpObj(), shell.GetImpObj());
             if (val != 0)
@@ -142,7 +142,7 @@ public sealed class BrepFaceEnumerator : EnumeratorBase, IEnumerator<Face>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Face face = new Face();
             val = Module1.acBrBrepFaceTraverserGetFace(GetImpObj(), face.GetImpObj());
             if (val != 0)
@@ -174,7 +174,7 @@ public sealed class BrepEdgeEnumerator : EnumeratorBase, IEnumerator<Edge>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Edge edge = new Edge();
             val = Module1.acBrBrepEdgeTraverserGetEdge(GetImpObj(), edge.GetImpObj());
             if (val != 0)
@@ -206,7 +206,7 @@ public sealed class BrepVertexEnumerator : EnumeratorBase, IEnumerator<Vertex>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Vertex vertex = new Vertex();
             val = Module1.acBrBrepVertexTraverserGetVertex(GetImpObj(), vertex.GetImpObj());
             if (val != 0)
@@ -238,7 +238,7 @@ public sealed class ComplexShellEnumerator : EnumeratorBase, IEnumerator<Shell>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Shell shell = new Shell();
             val = Module1.acBrComplexShellTraverserGetShell(GetImpObj(), shell.GetImpObj());
             if (val != 0)
@@ -270,7 +270,7 @@ public sealed class EdgeLoopEnumerator : EnumeratorBase, IEnumerator<BoundaryLoo
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             BoundaryLoop boundaryLoop = new BoundaryLoop();
             val = Module1.acBrEdgeLoopTraverserGetLoop(GetImpObj(), boundaryLoop.GetImpObj());
             if (val != 0)
@@ -302,7 +302,7 @@ public sealed class Element2dNodeEnumerator : EnumeratorBase, IEnumerator<Node>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Node node = new Node();
             val = Module1.acBrElement2dNodeTraverserGetNode(GetImpObj(), node.GetImpObj());
             if (val != 0)
@@ -334,7 +334,7 @@ public sealed class FaceLoopEnumerator : EnumeratorBase, IEnumerator<BoundaryLoo
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             BoundaryLoop boundaryLoop = new BoundaryLoop();
             val = Module1.acBrFaceLoopTraverserGetLoop(GetImpObj(), boundaryLoop.GetImpObj());
             if (val != 0)
@@ -366,7 +366,7 @@ public sealed class LoopEdgeEnumerator : EnumeratorBase, IEnumerator<Edge>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Edge edge = new Edge();
             val = Module1.acBrLoopEdgeTraverserGetEdge(GetImpObj(), edge.GetImpObj());
             if (val != 0)
@@ -398,7 +398,7 @@ public sealed class LoopVertexEnumerator : EnumeratorBase, IEnumerator<Vertex>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Vertex vertex = new Vertex();
             val = Module1.acBrLoopVertexTraverserGetVertex(GetImpObj(), vertex.GetImpObj());
             if (val != 0)
@@ -430,7 +430,7 @@ public sealed class Mesh2dElement2dEnumerator : EnumeratorBase, IEnumerator<Elem
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Element2d element2d = new Element2d();
             val = Module1.acBrMesh2dElement2dTraverserGetElement2d(GetImpObj(), element2d.GetImpObj());
             if (val != 0)
@@ -462,7 +462,7 @@ public sealed class ShellFaceEnumerator : EnumeratorBase, IEnumerator<Face>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Face face = new Face();
             val = Module1.acBrShellFaceTraverserGetFace(GetImpObj(), face.GetImpObj());
             if (val != 0)
@@ -494,7 +494,7 @@ public sealed class VertexLoopEnumerator : EnumeratorBase, IEnumerator<BoundaryL
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             BoundaryLoop boundaryLoop = new BoundaryLoop();
             val = Module1.acBrVertexLoopTraverserGetLoop(GetImpObj(), boundaryLoop.GetImpObj());
             if (val != 0)
@@ -526,7 +526,7 @@ public sealed class VertexEdgeEnumerator : EnumeratorBase, IEnumerator<Edge>
     {
         get
         {
-            AcBr.ErrorStatus val = default(AcBr.ErrorStatus);
+            AcBr.ErrorStatus val;
             Edge edge = new Edge();
             val = Module1.acBrVertexEdgeTraverserGetEdge(GetImpObj(), edge.GetImpObj());
             if (val != 0)

@@ -37,9 +37,9 @@ public abstract unsafe partial class EnumeratorBase : RXObject, IEnumerator
     [return: MarshalAs(UnmanagedType.U1)]
     get
     {
-      var ret = AcBr__TraverserIsNull(GetImpObj()) ? 1 : 0;
+      var ret = AcBr__TraverserIsNull(GetImpObj());
       GC.KeepAlive(this);
-      return (byte)ret != 0;
+      return ret;
     }
   }
 
@@ -48,9 +48,9 @@ public abstract unsafe partial class EnumeratorBase : RXObject, IEnumerator
     [return: MarshalAs(UnmanagedType.U1)]
     get
     {
-      var ret = AcBr__TraverserBrepChanged(GetImpObj()) ? 1 : 0;
+      var ret = AcBr__TraverserBrepChanged(GetImpObj());
       GC.KeepAlive(this);
-      return (byte)ret != 0;
+      return ret;
     }
   }
 
@@ -61,9 +61,9 @@ public abstract unsafe partial class EnumeratorBase : RXObject, IEnumerator
       m_beforeFirst = false;
     else
       AcBr__TraverserNext(GetImpObj());
-    var ret = !AcBr__TraverserDone(GetImpObj()) ? 1 : 0;
+    var ret = !AcBr__TraverserDone(GetImpObj());
     GC.KeepAlive(this);
-    return (byte)ret != 0;
+    return ret;
   }
 
   public virtual void Reset()
