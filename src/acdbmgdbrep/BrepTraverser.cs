@@ -22,77 +22,77 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
       AcBrTraverser* pThis);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrBrepComplexTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrBrepComplexTraverserGetCurrent(
       AcBrBrepComplexTraverser* pThis,
       AcBrComplex* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrBrepShellTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrBrepShellTraverserGetCurrent(
       AcBrBrepShellTraverser* pThis,
       AcBrShell* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrBrepFaceTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrBrepFaceTraverserGetCurrent(
       AcBrBrepFaceTraverser* pThis,
       AcBrFace* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrBrepEdgeTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrBrepEdgeTraverserGetCurrent(
       AcBrBrepEdgeTraverser* pThis,
       AcBrEdge* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrBrepVertexTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrBrepVertexTraverserGetCurrent(
       AcBrBrepVertexTraverser* pThis,
       AcBrVertex* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrComplexShellTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrComplexShellTraverserGetCurrent(
       AcBrComplexShellTraverser* pThis,
       AcBrShell* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrEdgeLoopTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrEdgeLoopTraverserGetCurrent(
       AcBrEdgeLoopTraverser* pThis,
       AcBrLoop* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrElement2dNodeTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrElement2dNodeTraverserGetCurrent(
       AcBrElement2dNodeTraverser* pThis,
       AcBrNode* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrFaceLoopTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrFaceLoopTraverserGetCurrent(
       AcBrFaceLoopTraverser* pThis,
       AcBrLoop* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrLoopEdgeTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrLoopEdgeTraverserGetCurrent(
       AcBrLoopEdgeTraverser* pThis,
       AcBrEdge* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrLoopVertexTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrLoopVertexTraverserGetCurrent(
       AcBrLoopVertexTraverser* pThis,
       AcBrVertex* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrMesh2dElement2dTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrMesh2dElement2dTraverserGetCurrent(
       AcBrMesh2dElement2dTraverser* pThis,
       AcBrElement2d* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrShellFaceTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrShellFaceTraverserGetCurrent(
       AcBrShellFaceTraverser* pThis,
       AcBrFace* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrVertexLoopTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrVertexLoopTraverserGetCurrent(
       AcBrVertexLoopTraverser* pThis,
       AcBrLoop* entity);
 
     [System.Runtime.InteropServices.DllImport("acdbmgdbr")]
-    internal static extern unsafe AiMarshaledErrorStatus acbrVertexEdgeTraverserGetCurrent(
+    internal static extern unsafe AcBr.ErrorStatus acbrVertexEdgeTraverserGetCurrent(
       AcBrVertexEdgeTraverser* pThis,
       AcBrEdge* entity);
   }
