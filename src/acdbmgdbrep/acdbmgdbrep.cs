@@ -45,7 +45,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 				AcBrEntity* impObj = GetImpObj();
 				AcGeBoundBlock3d* ptr = (AcGeBoundBlock3d*) result.UnmanagedObject.ToPointer();
 				es = AcBrNative.acbr_entity_get_boundblock(impObj, ptr);
-				if (es != 0)
+				if (es != AcBr.ErrorStatus.Success)
 				{
 					throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)es);
 				}
@@ -63,7 +63,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 				AcBrEntity* impObj = GetImpObj();
 				AcBrBrep* ptr = result.GetImpObj();
 				es = AcBrNative.acbr_entity_get_brep(impObj, ptr);
-				if (es != 0)
+				if (es != AcBr.ErrorStatus.Success)
 				{
 					throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)es);
 				}
@@ -176,7 +176,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 				AcBrLoop* impObj = GetImpObj();
 				AcBrFace* ptr = result.GetImpObj();
 				es = AcBrNative.acbr_loop_get_face(impObj, ptr);
-				if (es != 0)
+				if (es != AcBr.ErrorStatus.Success)
 				{
 					throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)es);
 				}
@@ -288,7 +288,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 				AcBrShell* impObj = GetImpObj();
 				AcBrComplex* ptr = result.GetImpObj();
 				es = AcBrNative.acbr_shell_get_complex(impObj, ptr);
-				if (es != 0)
+				if (es != AcBr.ErrorStatus.Success)
 				{
 					throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)es);
 				}
@@ -767,7 +767,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 				AcBrEdge* impObj = GetImpObj();
 				AcBrVertex* ptr = result.GetImpObj();
 				es = AcBrNative.acbr_edge_get_vertex1(impObj, ptr);
-				if (es != 0)
+				if (es != AcBr.ErrorStatus.Success)
 				{
 					throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)es);
 				}
@@ -785,7 +785,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 				AcBrEdge* impObj = GetImpObj();
 				AcBrVertex* ptr = result.GetImpObj();
 				es = AcBrNative.acbr_edge_get_vertex2(impObj, ptr);
-				if (es != 0)
+				if (es != AcBr.ErrorStatus.Success)
 				{
 					throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)es);
 				}
@@ -867,7 +867,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 				AcBrFace* impObj = GetImpObj();
 				AcBrShell* ptr = result.GetImpObj();
 				es = AcBrNative.acbr_face_get_shell(impObj, ptr);
-				if (es != 0)
+				if (es != AcBr.ErrorStatus.Success)
 				{
 					throw new Autodesk.AutoCAD.BoundaryRepresentation.Exception((ErrorStatus)es);
 				}
@@ -969,7 +969,7 @@ namespace Autodesk.AutoCAD.BoundaryRepresentation
 	{
 		public static void Check(AcBr.ErrorStatus es)
 		{
-			if (es != 0)
+			if (es != AcBr.ErrorStatus.Success)
 			{
 				throw new Exception((ErrorStatus)es);
 			}
